@@ -7,8 +7,8 @@ public class tekbuton : MonoBehaviour
 {
 
     /// <summary>
-    /// Stays true from a touch that begins on tus_Z until that same finger lifts, so holding the
-    /// button keeps it set.
+    /// Stays true from a touch that begins on tus_Z until that same finger lifts or its touch is
+    /// cancelled, so holding the button keeps it set.
     /// </summary>
     public bool bdShoot;
     public GUITexture tus_Z;
@@ -36,7 +36,7 @@ public class tekbuton : MonoBehaviour
                     }
                 }
 
-                if (thisTouch.phase == TouchPhase.Ended)
+                if (thisTouch.phase == TouchPhase.Ended || thisTouch.phase == TouchPhase.Canceled)
                 {
                     if (II == thisTouch.fingerId)
                     {

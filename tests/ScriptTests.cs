@@ -116,7 +116,7 @@ public class ScriptTests
     }
 
     [Fact]
-    public void Shoot_button_holds_from_a_touch_on_it_until_that_finger_lifts()
+    public void Shoot_button_holds_from_a_touch_on_it_until_that_finger_lifts_or_is_cancelled()
     {
         var shoot = Make<tekbuton>();
         shoot.tus_Z = Button();
@@ -127,6 +127,9 @@ public class ScriptTests
         Frame(shoot, 120, TouchPhase.Ended, 2);
         Assert.True(shoot.bdShoot);
         Frame(shoot, 10, TouchPhase.Ended, 1);
+        Assert.False(shoot.bdShoot);
+        Frame(shoot, 120, TouchPhase.Began, 3);
+        Frame(shoot, 120, TouchPhase.Canceled, 3);
         Assert.False(shoot.bdShoot);
     }
 

@@ -113,7 +113,7 @@ namespace UnityEngine
         public static ScreenOrientation orientation;
     }
 
-    public enum TouchPhase { Began, Ended }
+    public enum TouchPhase { Began, Ended, Canceled }
     public record struct Touch(int fingerId, Vector2 position, TouchPhase phase);
 
     public static class Input
