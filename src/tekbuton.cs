@@ -13,7 +13,7 @@ public class tekbuton : MonoBehaviour
     public bool bdShoot;
     public GUITexture tus_Z;
     mariohareket mR;
-    int II;
+    int shootFingerId;
     // Update is called once per frame
     void Update()
     {
@@ -32,13 +32,13 @@ public class tekbuton : MonoBehaviour
                         bdShoot = true;
                         // Only the first finger is tracked; later touches on the button are
                         // ignored until it is released.
-                        II = thisTouch.fingerId;
+                        shootFingerId = thisTouch.fingerId;
                     }
                 }
 
                 if (thisTouch.phase == TouchPhase.Ended || thisTouch.phase == TouchPhase.Canceled)
                 {
-                    if (II == thisTouch.fingerId)
+                    if (shootFingerId == thisTouch.fingerId)
                     {
                         bdShoot = false;
                     }
