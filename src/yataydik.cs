@@ -44,7 +44,7 @@ public class yataydik : MonoBehaviour
         {
             Screen.orientation = ScreenOrientation.Portrait;
             // Larger orthographic size shows more world vertically for the taller screen.
-            Camera.main.camera.orthographicSize = 8.5f;
+            Camera.main.orthographicSize = 8.5f;
             guiJump.enabled = false;
             guiLeft.enabled = false;
             guiRight.enabled = false;
@@ -66,7 +66,7 @@ public class yataydik : MonoBehaviour
         else
         {
             Screen.orientation = ScreenOrientation.Landscape;
-            Camera.main.camera.orthographicSize = 5.5f;
+            Camera.main.orthographicSize = 5.5f;
            Alt.enabled = false;
            Ust.enabled = false;
 

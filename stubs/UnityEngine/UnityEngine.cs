@@ -51,7 +51,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
-        public Camera camera => GetComponent<Camera>();
         public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
