@@ -20,12 +20,12 @@ public class egitim : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // LetUsCheckTouches
+        // Check the touches
         if (Input.touchCount > 0)
         {
             for (int I = 0; I < Input.touchCount; I++)
             {
-                // Get information about the J'TH touch
+                // Get information about the I'th touch
                 Touch thisTouch = Input.GetTouch(I);
                 // Acts on release rather than press, so a finger lifted over the button loads the
                 // scene even if it began elsewhere.

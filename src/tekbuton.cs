@@ -17,12 +17,12 @@ public class tekbuton : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // LetUsCheckTouches
+        // Check the touches
         if (Input.touchCount > -1)
         {
             for (int I = 0; I < Input.touchCount; I++)
             {
-                // Get information about the J'TH touch
+                // Get information about the I'th touch
                 Touch thisTouch = Input.GetTouch(I);
 
                 if (thisTouch.phase == TouchPhase.Began && tus_Z.HitTest(thisTouch.position, Camera.main))

@@ -97,7 +97,7 @@ public class yataydik : MonoBehaviour
         {
             for (int I = 0; I < Input.touchCount; I++)
             {
-                // Get information about the J'TH touch
+                // Get information about the I'th touch
                 Touch thisTouch = Input.GetTouch(I);
                 if (thisTouch.phase == TouchPhase.Ended)
                 {
